@@ -1,0 +1,164 @@
+using CookComputing.XmlRpc;
+using System;
+using System.Linq;
+using WordPressPost.Properties;
+
+namespace WordPressPost {
+    /// <summary>
+    /// Holds one post's fields and talks to the blog at Settings.Default.SettingUrl + "xmlrpc.php",
+    /// sending the stored user name and password on every call.
+    /// </summary>
+    class Makale
+    {
+        public string Baslik { get; set; }
+        public string Icerik { get; set; }
+        public string Kategori { get; set; }
+        public string Kelimeler { get; set; }
+        public int MedyaId { get; set; }
+
+        IgetCatList _kategoriler;
+        XmlRpcClientProtocol _clientProtocol;
+
+        /// <summary>
+        /// Builds the post and publishes it; any exception is turned into a returned "Error!"
+        /// string, so callers must inspect the text rather than catch.
+        /// </summary>
+        internal string Yolla() {
+            blogInfo content;
+            content.title = this.Baslik;
+            content.description = this.Icerik;
+            // MedyaId stays 0 until MedyaYukle succeeds, so a post sent first carries thumbnail
+            // "0".
+            content.wp_post_thumbnail = this.MedyaId+"";
+            content.categories = new string[] { this.Kategori };
+
+            content.mt_keywords = this.FillKeywords();
+
+            try
+            {
+                _kategoriler = (IgetCatList)XmlRpcProxyGen.Create(typeof(IgetCatList));
+                _clientProtocol = (XmlRpcClientProtocol)_kategoriler;
+                _clientProtocol.Url = Settings.Default.SettingUrl + "xmlrpc.php";
+                string postId = "";
+                // The final 1 is the publish flag, so the post goes out published rather than as a
+                // draft.
+                postId = _kategoriler.newPage(1, Settings.Default.SettingUserName, Settings.Default.SettingPassword, content, 1);
+                return "Posted to Blog successfullly! Post ID : " + postId;
+            }
+            catch (Exception ex)
+            {
+                return "Error!" + ex.StackTrace;
+            }
+        }
+
+        /// <summary>
+        /// Keywords are split only when a comma is present: "a,b" gives ["a","b"], but a single
+        /// word "a" gives an empty array. Pieces keep surrounding spaces; a null Kelimeler throws.
+        /// </summary>
+        private string[] FillKeywords()
+        {
+            if (this.Kelimeler.Contains(","))
+            {
+                return this.Kelimeler.Split(new char[] { ',' });
+            }
+            return new string[] { };
+        }
+
+        /// <summary>
+        /// Uploads a file and returns its media id, also storing it in MedyaId; returns 0 on any
+        /// failure, leaving MedyaId unchanged if the failure came before the id was parsed.
+        /// </summary>
+        internal int MedyaYukle(string mediaFile)
+        {
+            String PATH_TO_MEDIA = mediaFile;
+            Boolean overwrite = true;
+
+            try
+            {
+                Data data = new Data();
+                data.bits = System.IO.File.ReadAllBytes(PATH_TO_MEDIA);
+                data.name = System.IO.Path.GetFileName(PATH_TO_MEDIA);
+                string dosyaTipi = System.IO.Path.GetExtension(PATH_TO_MEDIA);
+                // Extensions other than jpg, png or gif are sent as the raw extension, such as
+                // ".bmp", in place of a MIME type.
+                if (dosyaTipi.Contains("JPG") || dosyaTipi.Contains("jpg")) dosyaTipi = "image/jpg";
+                if (dosyaTipi.Contains("PNG") || dosyaTipi.Contains("png")) dosyaTipi = "image/png";
+                if (dosyaTipi.Contains("GIF") || dosyaTipi.Contains("gif")) dosyaTipi = "image/gif";
+                data.type = dosyaTipi;
+                XmlRpc mediaworpress = new XmlRpc();
+                mediaworpress.Url = Settings.Default.SettingUrl + "xmlrpc.php";                
+                DataReturn r = mediaworpress.NewMediaObject("0", Settings.Default.SettingUserName, Settings.Default.SettingPassword, data, overwrite);
+                // Int32.Parse throws on a non-numeric id, which the catch below turns into a 0
+                // return.
+                MedyaId = Tools.Str2Int( r.id );
+                return MedyaId;
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.StackTrace);
+            }
+
+            return 0;
+        }
+
+        internal string PostsGetList()
+        {
+            string sonuc = "";
+
+            XmlRpc x = new XmlRpc();
+            x.Url = Settings.Default.SettingUrl + "xmlrpc.php";
+            // Asks for up to 100 posts; exceptions are not caught here.
+            Post[] rp = x.GetRecentPosts("0", Settings.Default.SettingUserName, Settings.Default.SettingPassword, Int32.Parse("100"));
+            foreach(Post p in rp)
+            {
+                sonuc = sonuc + "Post Title :" + p.title + Environment.NewLine;
+                // Only the first category is listed, and a post with no categories throws
+                // IndexOutOfRangeException.
+                sonuc = sonuc + "Post Category :" + p.categories[0] + Environment.NewLine;
+                sonuc = sonuc + "Post Description :" + Environment.NewLine;
+                sonuc = sonuc + p.description + Environment.NewLine;
+            }
+            return sonuc;
+        }
+
+        internal void PostGet()
+        {
+            // get an existing post
+            XmlRpc x = new XmlRpc();
+            x.Url = Settings.Default.SettingUrl + "xmlrpc.php";
+            // Always fetches post id "88" and writes it to the console.
+            Post rPost = x.GetPost( "88", Settings.Default.SettingUserName, Settings.Default.SettingPassword);
+            Console.WriteLine(rPost.title);
+            foreach(string cat in rPost.categories)
+            {
+                Console.WriteLine(cat);
+            }
+            Console.WriteLine(rPost.dateCreated.ToString());
+            Console.WriteLine(rPost.description);
+
+        }
+        /// <summary>
+        /// Appends each category's description to the box without clearing it first, so repeated
+        /// calls duplicate entries; errors only go to the console.
+        /// </summary>
+        public void FillKategoriler(System.Windows.Forms.ComboBox box)
+        {
+            try
+            {
+                XmlRpc xc = new XmlRpc();
+                xc.Url = Settings.Default.SettingUrl + "xmlrpc.php";
+                Category[] k = xc.GetCategories("0", Settings.Default.SettingUserName, Settings.Default.SettingPassword);
+                foreach(Category c in k)
+                {
+                    box.Items.Add( c.description );
+                }
+            }
+            catch(Exception ex)
+            {
+                Console.WriteLine(ex.StackTrace);
+            }
+
+        }
+
+    }
+}
