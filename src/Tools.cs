@@ -91,7 +91,7 @@ namespace WordPressPost
         /// </summary>
         public static string getComboBoxSelectedText(ComboBox comboBox)
         {
-            return comboBox.GetItemText(comboBox.SelectedItem);
+            return comboBox.GetItemText(comboBox.SelectedItem ?? "");
         }
     }
 
