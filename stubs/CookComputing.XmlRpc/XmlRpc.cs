@@ -77,8 +77,8 @@ namespace CookComputing.XmlRpc
                 foreach (FieldInfo f in o.GetType().GetFields())
                 {
                     object deger = f.GetValue(o);
-                    if (deger == null && !Yoksay(o.GetType())) throw new Exception("Struct member " + f.Name + " is null");
                     if (deger != null) yapi.Add(new XElement("member", new XElement("name", f.Name), Yaz(deger)));
+                    else if (!Yoksay(o.GetType())) throw new Exception("Struct member " + f.Name + " is null");
                 }
                 icerik = yapi;
             }
