@@ -52,12 +52,12 @@ namespace WordPressPost {
         }
 
         /// <summary>
-        /// Keywords are split only when a comma is present: "a,b" gives ["a","b"], but a single
-        /// word "a" gives an empty array. Pieces keep surrounding spaces; a null Kelimeler throws.
+        /// Keywords are split at commas: "a,b" gives ["a","b"], a single word "a" gives ["a"] and
+        /// an empty text gives an empty array. Pieces keep surrounding spaces; a null Kelimeler throws.
         /// </summary>
         private string[] FillKeywords()
         {
-            if (this.Kelimeler.Contains(","))
+            if (this.Kelimeler.Length > 0)
             {
                 return this.Kelimeler.Split(new char[] { ',' });
             }
@@ -79,9 +79,9 @@ namespace WordPressPost {
                 data.bits = System.IO.File.ReadAllBytes(PATH_TO_MEDIA);
                 data.name = System.IO.Path.GetFileName(PATH_TO_MEDIA);
                 string dosyaTipi = System.IO.Path.GetExtension(PATH_TO_MEDIA);
-                // Extensions other than jpg, png or gif are sent as the raw extension, such as
+                // Extensions other than jpg, jpeg, png or gif are sent as the raw extension, such as
                 // ".bmp", in place of a MIME type.
-                if (dosyaTipi.Contains("JPG") || dosyaTipi.Contains("jpg")) dosyaTipi = "image/jpg";
+                if (dosyaTipi.Contains("JPG") || dosyaTipi.Contains("jpg") || dosyaTipi.Contains("JPEG") || dosyaTipi.Contains("jpeg")) dosyaTipi = "image/jpg";
                 if (dosyaTipi.Contains("PNG") || dosyaTipi.Contains("png")) dosyaTipi = "image/png";
                 if (dosyaTipi.Contains("GIF") || dosyaTipi.Contains("gif")) dosyaTipi = "image/gif";
                 data.type = dosyaTipi;
@@ -112,9 +112,8 @@ namespace WordPressPost {
             foreach(Post p in rp)
             {
                 sonuc = sonuc + "Post Title :" + p.title + Environment.NewLine;
-                // Only the first category is listed, and a post with no categories throws
-                // IndexOutOfRangeException.
-                sonuc = sonuc + "Post Category :" + p.categories[0] + Environment.NewLine;
+                // Only the first category is listed, and none for a post with no categories.
+                sonuc = sonuc + "Post Category :" + (p.categories.Length > 0 ? p.categories[0] : "") + Environment.NewLine;
                 sonuc = sonuc + "Post Description :" + Environment.NewLine;
                 sonuc = sonuc + p.description + Environment.NewLine;
             }

@@ -21,8 +21,8 @@ namespace WordPressPost
             string sonuc = "";
             foreach (string s in dizi)
             {
-                // Each item is followed by "\n\r", in that order.
-                sonuc = sonuc + s + "\n\r";
+                // Each item is followed by a Windows line break, "\r\n".
+                sonuc = sonuc + s + "\r\n";
             }
             return sonuc;
         }

@@ -10,6 +10,18 @@ using Xunit;
 
 namespace WordPressPost.Tests
 {
+    [XmlRpcMissingMapping(MappingAction.Ignore)]
+    public struct Etiketler
+    {
+        public string mt_keywords;
+    }
+
+    public interface IEtiketler
+    {
+        [XmlRpcMethod("metaWeblog.getPost")]
+        Etiketler getPost(string postid, string username, string password);
+    }
+
     public class MakaleTests
     {
         static string PngYaz()
@@ -33,7 +45,7 @@ namespace WordPressPost.Tests
 
         static Makale Yayinla(out string postId)
         {
-            Makale makale = new Makale { Baslik = "Test " + Guid.NewGuid(), Icerik = "Body", Kategori = "Uncategorized", Kelimeler = "a,b" };
+            Makale makale = new Makale { Baslik = "Test " + Guid.NewGuid(), Icerik = "Body", Kategori = "Uncategorized", Kelimeler = "tek" };
             makale.MedyaYukle(PngYaz());
             string sonuc = makale.Yolla();
             Assert.StartsWith("Posted to Blog successfullly! Post ID : ", sonuc);
@@ -49,6 +61,10 @@ namespace WordPressPost.Tests
             Post post = Istemci().GetPost(postId, "admin", "admin");
             Assert.Equal(makale.Baslik, post.title);
             Assert.Equal("Uncategorized", post.categories[0]);
+            // A single keyword, with no comma, becomes the post's tag.
+            IEtiketler etiketler = (IEtiketler)XmlRpcProxyGen.Create(typeof(IEtiketler));
+            ((XmlRpcClientProtocol)etiketler).Url = Istemci().Url;
+            Assert.Equal("tek", etiketler.getPost(postId, "admin", "admin").mt_keywords);
             YanlisSifreyle(() => Assert.StartsWith("Error!", makale.Yolla()));
         }
 
