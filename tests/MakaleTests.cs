@@ -58,12 +58,13 @@ namespace WordPressPost.Tests
         {
             string postId;
             Makale makale = Yayinla(out postId);
-            Post post = Istemci().GetPost(postId, "admin", "admin");
+            XmlRpc x = Istemci();
+            Post post = x.GetPost(postId, "admin", "admin");
             Assert.Equal(makale.Baslik, post.title);
             Assert.Equal("Uncategorized", post.categories[0]);
             // A single keyword, with no comma, becomes the post's tag.
             IEtiketler etiketler = (IEtiketler)XmlRpcProxyGen.Create(typeof(IEtiketler));
-            ((XmlRpcClientProtocol)etiketler).Url = Istemci().Url;
+            ((XmlRpcClientProtocol)etiketler).Url = x.Url;
             Assert.Equal("tek", etiketler.getPost(postId, "admin", "admin").mt_keywords);
             YanlisSifreyle(() => Assert.StartsWith("Error!", makale.Yolla()));
         }
