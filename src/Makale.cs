@@ -16,7 +16,7 @@ namespace WordPressPost {
         public string Kelimeler { get; set; }
         public int MedyaId { get; set; }
 
-        IgetCatList _kategoriler;
+        IgetCatList _proxy;
         XmlRpcClientProtocol _clientProtocol;
 
         /// <summary>
@@ -36,13 +36,13 @@ namespace WordPressPost {
 
             try
             {
-                _kategoriler = (IgetCatList)XmlRpcProxyGen.Create(typeof(IgetCatList));
-                _clientProtocol = (XmlRpcClientProtocol)_kategoriler;
+                _proxy = (IgetCatList)XmlRpcProxyGen.Create(typeof(IgetCatList));
+                _clientProtocol = (XmlRpcClientProtocol)_proxy;
                 _clientProtocol.Url = Settings.Default.SettingUrl + "xmlrpc.php";
                 string postId = "";
                 // The final 1 is the publish flag, so the post goes out published rather than as a
                 // draft.
-                postId = _kategoriler.newPage(1, Settings.Default.SettingUserName, Settings.Default.SettingPassword, content, 1);
+                postId = _proxy.newPost(1, Settings.Default.SettingUserName, Settings.Default.SettingPassword, content, 1);
                 return "Posted to Blog successfullly! Post ID : " + postId;
             }
             catch (Exception ex)

@@ -68,12 +68,12 @@ namespace WordPressPost
 
     /// <summary>
     /// Proxy interface for XmlRpcProxyGen.Create; the attribute strings, not the C# method names,
-    /// pick the remote method, so newPage calls metaWeblog.newPost.
+    /// pick the remote method.
     /// </summary>
     public interface IgetCatList
     {
         [XmlRpcMethod("metaWeblog.newPost")]
-        string newPage(int blogId, string strUserName, string strPassword, blogInfo content, int publish);
+        string newPost(int blogId, string strUserName, string strPassword, blogInfo content, int publish);
 
         [XmlRpcMethod("metaWeblog.newMediaObject",
             Description = "Add a media object to a post using the metaWeblog API. Returns media url as a string.")]
@@ -156,7 +156,7 @@ namespace WordPressPost
         }
 
         /// <summary>
-        /// Publish is a bool here while IgetCatList.newPage sends an int 1 for the same remote
+        /// Publish is a bool here while IgetCatList.newPost sends an int 1 for the same remote
         /// method.
         /// </summary>
         [XmlRpcMethod("metaWeblog.newPost")]
