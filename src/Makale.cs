@@ -39,10 +39,9 @@ namespace WordPressPost {
                 _proxy = (IgetCatList)XmlRpcProxyGen.Create(typeof(IgetCatList));
                 _clientProtocol = (XmlRpcClientProtocol)_proxy;
                 _clientProtocol.Url = Settings.Default.SettingUrl + "xmlrpc.php";
-                string postId = "";
                 // The final 1 is the publish flag, so the post goes out published rather than as a
                 // draft.
-                postId = _proxy.newPost(1, Settings.Default.SettingUserName, Settings.Default.SettingPassword, content, 1);
+                string postId = _proxy.newPost(1, Settings.Default.SettingUserName, Settings.Default.SettingPassword, content, 1);
                 return "Posted to Blog successfullly! Post ID : " + postId;
             }
             catch (Exception ex)
@@ -70,24 +69,23 @@ namespace WordPressPost {
         /// </summary>
         internal int MedyaYukle(string mediaFile)
         {
-            String PATH_TO_MEDIA = mediaFile;
             Boolean overwrite = true;
 
             try
             {
                 Data data = new Data();
-                data.bits = System.IO.File.ReadAllBytes(PATH_TO_MEDIA);
-                data.name = System.IO.Path.GetFileName(PATH_TO_MEDIA);
-                string dosyaTipi = System.IO.Path.GetExtension(PATH_TO_MEDIA);
+                data.bits = System.IO.File.ReadAllBytes(mediaFile);
+                data.name = System.IO.Path.GetFileName(mediaFile);
+                string dosyaTipi = System.IO.Path.GetExtension(mediaFile);
                 // Extensions other than jpg, jpeg, png or gif are sent as the raw extension, such as
                 // ".bmp", in place of a MIME type.
                 if (dosyaTipi.Contains("JPG") || dosyaTipi.Contains("jpg") || dosyaTipi.Contains("JPEG") || dosyaTipi.Contains("jpeg")) dosyaTipi = "image/jpg";
                 if (dosyaTipi.Contains("PNG") || dosyaTipi.Contains("png")) dosyaTipi = "image/png";
                 if (dosyaTipi.Contains("GIF") || dosyaTipi.Contains("gif")) dosyaTipi = "image/gif";
                 data.type = dosyaTipi;
-                XmlRpc mediaworpress = new XmlRpc();
-                mediaworpress.Url = Settings.Default.SettingUrl + "xmlrpc.php";                
-                DataReturn r = mediaworpress.NewMediaObject("0", Settings.Default.SettingUserName, Settings.Default.SettingPassword, data, overwrite);
+                XmlRpc mediaWordPress = new XmlRpc();
+                mediaWordPress.Url = Settings.Default.SettingUrl + "xmlrpc.php";                
+                DataReturn r = mediaWordPress.NewMediaObject("0", Settings.Default.SettingUserName, Settings.Default.SettingPassword, data, overwrite);
                 // Int32.Parse throws on a non-numeric id, which the catch below turns into a 0
                 // return.
                 MedyaId = Tools.Str2Int( r.id );
@@ -108,7 +106,7 @@ namespace WordPressPost {
             XmlRpc x = new XmlRpc();
             x.Url = Settings.Default.SettingUrl + "xmlrpc.php";
             // Asks for up to 100 posts; exceptions are not caught here.
-            Post[] rp = x.GetRecentPosts("0", Settings.Default.SettingUserName, Settings.Default.SettingPassword, Int32.Parse("100"));
+            Post[] rp = x.GetRecentPosts("0", Settings.Default.SettingUserName, Settings.Default.SettingPassword, 100);
             foreach(Post p in rp)
             {
                 sonuc = sonuc + "Post Title :" + p.title + Environment.NewLine;
