@@ -3,9 +3,6 @@ using CookComputing.XmlRpc;
 
 namespace WordPressPost
 {
-    using System.Xml.Serialization;
-    using CookComputing.XmlRpc;
-
     /// <summary>
     /// Field names are the XML-RPC member names sent to metaWeblog.newPost, so renaming a field
     /// changes what the server receives.
