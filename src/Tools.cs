@@ -31,7 +31,7 @@ namespace WordPressPost
         /// Message Goster
         /// </summary>
         /// <param name="s">Mesaj</param>
-        /// <param name="title">Baþlýk</param>
+        /// <param name="title">Başlık</param>
         public static void Goster(string s, string title)
         {
             // An empty title falls back to the assembly name; a null title throws.
@@ -52,7 +52,7 @@ namespace WordPressPost
         /// Hata Mesaji Goster
         /// </summary>
         /// <param name="s">Hata Mesaji</param>
-        /// <param name="title">Baþlýk</param>
+        /// <param name="title">Başlık</param>
         public static void GosterHata(string s, string title)
         {
             if (title.Length == 0) title = Assembly.GetExecutingAssembly().GetName().Name;
